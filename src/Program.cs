@@ -15,7 +15,9 @@ namespace SettingsEditor
         {
             // The DPI mode must be set before any window is created, so these calls precede
             // Application.Run.
+#if !NETFRAMEWORK
             Application.SetHighDpiMode(HighDpiMode.SystemAware);
+#endif
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             Application.Run(new Form1());
