@@ -59,6 +59,8 @@ namespace SettingsEditor
             this.labelClients = new Label();
             this.dataGridViewClients = new DataGridView();
             this.bindingSourceClients = new BindingSource(this.components);
+            this.buttonAddTerminal = new Button();
+            this.buttonAddClient = new Button();
             this.buttonSave = new Button();
             this.SuspendLayout();
             this.labelSettingFile.AutoSize = true;
@@ -143,6 +145,12 @@ namespace SettingsEditor
             this.labelTerminals.AutoSize = true;
             this.labelTerminals.Location = new Point(400, 12);
             this.labelTerminals.Text = "N-8000 terminals";
+            this.buttonAddTerminal.Location = new Point(780, 8);
+            this.buttonAddTerminal.Name = "buttonAddTerminal";
+            this.buttonAddTerminal.Size = new Size(100, 23);
+            this.buttonAddTerminal.Text = "Add terminal";
+            this.buttonAddTerminal.Click += new System.EventHandler(this.buttonAddTerminal_Click);
+            this.dataGridViewTerminals.AllowUserToAddRows = false;
             this.dataGridViewTerminals.DataSource = this.bindingSourceTerminals;
             this.dataGridViewTerminals.Location = new Point(400, 32);
             this.dataGridViewTerminals.Name = "dataGridViewTerminals";
@@ -150,6 +158,12 @@ namespace SettingsEditor
             this.labelClients.AutoSize = true;
             this.labelClients.Location = new Point(400, 262);
             this.labelClients.Text = "SIP clients";
+            this.buttonAddClient.Location = new Point(780, 258);
+            this.buttonAddClient.Name = "buttonAddClient";
+            this.buttonAddClient.Size = new Size(100, 23);
+            this.buttonAddClient.Text = "Add SIP client";
+            this.buttonAddClient.Click += new System.EventHandler(this.buttonAddClient_Click);
+            this.dataGridViewClients.AllowUserToAddRows = false;
             this.dataGridViewClients.DataSource = this.bindingSourceClients;
             this.dataGridViewClients.Location = new Point(400, 282);
             this.dataGridViewClients.Name = "dataGridViewClients";
@@ -177,8 +191,10 @@ namespace SettingsEditor
             this.Controls.Add(this.labelTransport);
             this.Controls.Add(this.comboBoxTransport);
             this.Controls.Add(this.labelTerminals);
+            this.Controls.Add(this.buttonAddTerminal);
             this.Controls.Add(this.dataGridViewTerminals);
             this.Controls.Add(this.labelClients);
+            this.Controls.Add(this.buttonAddClient);
             this.Controls.Add(this.dataGridViewClients);
             this.Controls.Add(this.buttonSave);
             this.Name = "Form1";
@@ -217,6 +233,8 @@ namespace SettingsEditor
         private Label labelClients;
         private DataGridView dataGridViewClients;
         private BindingSource bindingSourceClients;
+        private Button buttonAddTerminal;
+        private Button buttonAddClient;
         private Button buttonSave;
     }
 }

@@ -62,12 +62,23 @@ namespace SettingsEditor
             bindingSourceClients.DataSource = settings.sip_clients;
         }
 
+        // Rows are added here rather than in the grids' own new row, which Mono's DataGridView
+        // cannot add to a bound list.
+        private void buttonAddTerminal_Click(object sender, EventArgs e)
+        {
+            bindingSourceTerminals.AddNew();
+        }
+
+        private void buttonAddClient_Click(object sender, EventArgs e)
+        {
+            bindingSourceClients.AddNew();
+        }
+
         private void buttonSave_Click(object sender, EventArgs e)
         {
             // Ends an edit still open in a grid, so its value is saved too.
-            Validate();
-            bindingSourceTerminals.EndEdit();
-            bindingSourceClients.EndEdit();
+            dataGridViewTerminals.EndEdit();
+            dataGridViewClients.EndEdit();
 
             Settings settings = config.settings;
             settings.n8000_setting_file = textBoxSettingFile.Text;
