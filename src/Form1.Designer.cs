@@ -5,15 +5,8 @@ namespace SettingsEditor
 {
     partial class Form1
     {
-        /// <summary>
-        /// Required designer variable.
-        /// </summary>
         private System.ComponentModel.IContainer components = null;
 
-        /// <summary>
-        /// Clean up any resources being used.
-        /// </summary>
-        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))
@@ -25,10 +18,6 @@ namespace SettingsEditor
 
         #region Windows Form Designer generated code
 
-        /// <summary>
-        /// Required method for Designer support - do not modify
-        /// the contents of this method with the code editor.
-        /// </summary>
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
@@ -84,35 +73,30 @@ namespace SettingsEditor
             this.labelN8000DialInputTimeout.Text = "N-8000 dial input timeout";
             this.numericN8000DialInputTimeout.Location = new Point(180, 96);
             this.numericN8000DialInputTimeout.Maximum = int.MaxValue;
-            this.numericN8000DialInputTimeout.Minimum = int.MinValue;
             this.numericN8000DialInputTimeout.Name = "numericN8000DialInputTimeout";
             this.labelSipDialInputTimeout.AutoSize = true;
             this.labelSipDialInputTimeout.Location = new Point(12, 127);
             this.labelSipDialInputTimeout.Text = "SIP dial input timeout";
             this.numericSipDialInputTimeout.Location = new Point(180, 124);
             this.numericSipDialInputTimeout.Maximum = int.MaxValue;
-            this.numericSipDialInputTimeout.Minimum = int.MinValue;
             this.numericSipDialInputTimeout.Name = "numericSipDialInputTimeout";
             this.labelSipSilentTimeoutCnt.AutoSize = true;
             this.labelSipSilentTimeoutCnt.Location = new Point(12, 155);
             this.labelSipSilentTimeoutCnt.Text = "SIP silent timeout count";
             this.numericSipSilentTimeoutCnt.Location = new Point(180, 152);
             this.numericSipSilentTimeoutCnt.Maximum = int.MaxValue;
-            this.numericSipSilentTimeoutCnt.Minimum = int.MinValue;
             this.numericSipSilentTimeoutCnt.Name = "numericSipSilentTimeoutCnt";
             this.labelFixedCallMode.AutoSize = true;
             this.labelFixedCallMode.Location = new Point(12, 183);
             this.labelFixedCallMode.Text = "Fixed call mode";
             this.numericFixedCallMode.Location = new Point(180, 180);
             this.numericFixedCallMode.Maximum = int.MaxValue;
-            this.numericFixedCallMode.Minimum = int.MinValue;
             this.numericFixedCallMode.Name = "numericFixedCallMode";
             this.labelSamePhoneIncomingCheck.AutoSize = true;
             this.labelSamePhoneIncomingCheck.Location = new Point(12, 211);
             this.labelSamePhoneIncomingCheck.Text = "Same phone incoming check";
             this.numericSamePhoneIncomingCheck.Location = new Point(180, 208);
             this.numericSamePhoneIncomingCheck.Maximum = int.MaxValue;
-            this.numericSamePhoneIncomingCheck.Minimum = int.MinValue;
             this.numericSamePhoneIncomingCheck.Name = "numericSamePhoneIncomingCheck";
             this.labelServerAddress.AutoSize = true;
             this.labelServerAddress.Location = new Point(12, 239);
@@ -125,7 +109,6 @@ namespace SettingsEditor
             this.labelServerPort.Text = "SIP server port";
             this.numericServerPort.Location = new Point(180, 264);
             this.numericServerPort.Maximum = int.MaxValue;
-            this.numericServerPort.Minimum = int.MinValue;
             this.numericServerPort.Name = "numericServerPort";
             this.labelTransport.AutoSize = true;
             this.labelTransport.Location = new Point(12, 295);
@@ -207,34 +190,34 @@ namespace SettingsEditor
         #endregion
 
         private Label labelSettingFile;
-        private TextBox textBoxSettingFile;
+        internal TextBox textBoxSettingFile;
         private Label labelCallerIdPrefix;
-        private TextBox textBoxCallerIdPrefix;
-        private CheckBox checkBoxOverrideSIPExtension;
+        internal TextBox textBoxCallerIdPrefix;
+        internal CheckBox checkBoxOverrideSIPExtension;
         private Label labelN8000DialInputTimeout;
-        private NumericUpDown numericN8000DialInputTimeout;
+        internal NumericUpDown numericN8000DialInputTimeout;
         private Label labelSipDialInputTimeout;
-        private NumericUpDown numericSipDialInputTimeout;
+        internal NumericUpDown numericSipDialInputTimeout;
         private Label labelSipSilentTimeoutCnt;
-        private NumericUpDown numericSipSilentTimeoutCnt;
+        internal NumericUpDown numericSipSilentTimeoutCnt;
         private Label labelFixedCallMode;
-        private NumericUpDown numericFixedCallMode;
+        internal NumericUpDown numericFixedCallMode;
         private Label labelSamePhoneIncomingCheck;
-        private NumericUpDown numericSamePhoneIncomingCheck;
+        internal NumericUpDown numericSamePhoneIncomingCheck;
         private Label labelServerAddress;
-        private TextBox textBoxServerAddress;
+        internal TextBox textBoxServerAddress;
         private Label labelServerPort;
-        private NumericUpDown numericServerPort;
+        internal NumericUpDown numericServerPort;
         private Label labelTransport;
-        private ComboBox comboBoxTransport;
+        internal ComboBox comboBoxTransport;
         private Label labelTerminals;
-        private DataGridView dataGridViewTerminals;
+        internal DataGridView dataGridViewTerminals;
         private BindingSource bindingSourceTerminals;
         private Label labelClients;
-        private DataGridView dataGridViewClients;
+        internal DataGridView dataGridViewClients;
         private BindingSource bindingSourceClients;
-        private Button buttonAddTerminal;
-        private Button buttonAddClient;
-        private Button buttonSave;
+        internal Button buttonAddTerminal;
+        internal Button buttonAddClient;
+        internal Button buttonSave;
     }
 }
