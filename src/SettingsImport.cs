@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 
 namespace SettingsEditor
@@ -108,6 +109,8 @@ namespace SettingsEditor
         {
             string[] lines = File.ReadAllLines(Path.Combine(dir, sipGatewaySettingsFile));
             string[] kv;
+            // The terminal of each section read, skipped or not, in file order.
+            List<N8000Terminal> sections = new List<N8000Terminal>();
 
 
             /*
@@ -172,6 +175,8 @@ namespace SettingsEditor
                 // empty, the terminal is skipped.
                 if (lines[i].StartsWith("[n8000_term_"))
                 {
+                    N8000Terminal n8000term = new N8000Terminal();
+                    sections.Add(n8000term);
                     i++;
                     kv = lines[i].Trim().Split('=');
                     if (kv.Length != 2) continue;
@@ -182,43 +187,43 @@ namespace SettingsEditor
                     if (kv.Length != 2) continue;
                     if (string.IsNullOrEmpty(kv[1])) continue;
                     string lineno = kv[1];
-                    N8000Terminal n8000term = new N8000Terminal();
                     n8000term.eqno = eqno;
                     n8000term.lineno = lineno;
                     settings.n8000_terminals.Add(n8000term);
                 }
 
-                // A fixed suffix maps to a list position, _01 to index 0 through _05 to index 4.
-                // If fewer terminals have been read so far, this throws
-                // ArgumentOutOfRangeException. Values are not trimmed.
+                // A fixed suffix maps to a terminal section, _01 to the first through _05 to the
+                // fifth; a skipped section's number goes to no listed terminal. If fewer sections
+                // have been read so far, this throws ArgumentOutOfRangeException. Values are not
+                // trimmed.
                 if (lines[i].StartsWith("siptransfernumber_01"))
                 {
                     kv = lines[i].Split('=');
                     if (kv.Length != 2) continue;
-                    settings.n8000_terminals[0].sip_transfer_number = kv[1];
+                    sections[0].sip_transfer_number = kv[1];
                 }
                 if (lines[i].StartsWith("siptransfernumber_02"))
                 {
                     kv = lines[i].Split('=');
                     if (kv.Length != 2) continue;
-                    settings.n8000_terminals[1].sip_transfer_number = kv[1];
+                    sections[1].sip_transfer_number = kv[1];
                 }
                 if (lines[i].StartsWith("siptransfernumber_03"))
                 {
                     kv = lines[i].Split('=');
                     if (kv.Length != 2) continue;
-                    settings.n8000_terminals[2].sip_transfer_number = kv[1];
+                    sections[2].sip_transfer_number = kv[1];
                 }
                 if (lines[i].StartsWith("siptransfernumber_04"))
                 {
                     kv = lines[i].Split('=');
                     if (kv.Length != 2) continue;
-                    settings.n8000_terminals[3].sip_transfer_number = kv[1];                   
+                    sections[3].sip_transfer_number = kv[1];                   
                 }
                 if (lines[i].StartsWith("siptransfernumber_05"))
                 {
                     kv = lines[i].Split('=');
-                    if (kv.Length == 2) settings.n8000_terminals[4].sip_transfer_number = kv[1];
+                    if (kv.Length == 2) sections[4].sip_transfer_number = kv[1];
                 }
 
             }

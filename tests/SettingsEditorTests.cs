@@ -118,14 +118,16 @@ namespace SettingsEditor.Tests
         {
             WriteIni(SettingsImport.sipClientSettingsFile, "");
             WriteIni(SettingsImport.sipGatewaySettingsFile, "sipdialinputtimeout=30\n" +
-                "[n8000_term_01]\neqno=1\nlineno=2\n[n8000_term_02]\neqno=3\nlineno=4\nsiptransfernumber_01=201\n");
+                "[n8000_term_01]\neqno=1\nlineno=2\n[n8000_term_02]\neqno=3\nlineno=4\n[n8000_term_03]\neqno=\nlineno=6\n" +
+                "[n8000_term_04]\neqno=7\nlineno=8\nsiptransfernumber_01=201\nsiptransfernumber_03=203\nsiptransfernumber_04=204\n");
             Settings settings = new Settings();
+            settings.n8000_terminals.Add(new N8000Terminal { eqno = "0", sip_transfer_number = "100" });
 
             SettingsImport.Import(ref settings);
 
             Assert.Equal(30, settings.gateway.sipdialinputtimeout);
             Assert.Equal(50, settings.gateway.sipsilenttimeoutcnt);
-            Assert.Equal("1", Assert.Single(settings.n8000_terminals).eqno);
+            Assert.Equal(new[] { "0100", "1201", "7204" }, settings.n8000_terminals.ConvertAll(t => t.eqno + t.sip_transfer_number));
         }
 
         [Fact]
