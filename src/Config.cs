@@ -1,6 +1,3 @@
-using Newtonsoft.Json;
-using System.Text.Json;
-
 namespace SettingsEditor
 {
 	/// <summary>
