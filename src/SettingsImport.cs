@@ -15,9 +15,7 @@ namespace SettingsEditor
         /// </summary>
         public static string AppDataPath()
         {
-            string AppDataPath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-            AppDataPath = Path.Combine(AppDataPath, "MELDARIA Applications","N8000SPGW");
-            return AppDataPath;
+            return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "MELDARIA Applications","N8000SPGW");
         }
 
         /// <summary>
@@ -181,14 +179,12 @@ namespace SettingsEditor
                     kv = lines[i].Trim().Split('=');
                     if (kv.Length != 2) continue;
                     if (string.IsNullOrEmpty(kv[1])) continue;
-                    string eqno = kv[1];
+                    n8000term.eqno = kv[1];
                     i++;
                     kv = lines[i].Trim().Split('=');
                     if (kv.Length != 2) continue;
                     if (string.IsNullOrEmpty(kv[1])) continue;
-                    string lineno = kv[1];
-                    n8000term.eqno = eqno;
-                    n8000term.lineno = lineno;
+                    n8000term.lineno = kv[1];
                     settings.n8000_terminals.Add(n8000term);
                 }
 
